@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace XamOutLookBarTest
+{
+    public partial class App : Application
+    {
+    }
+}
